@@ -1,0 +1,34 @@
+namespace Elvelio.jControlsCF35
+{
+    #region Using Directives
+
+    using System.ComponentModel;
+
+    #endregion
+
+    /// <summary>
+    /// Adds Highlights to the stroke settings inherited from Stroke.
+    /// </summary>
+    public class Border : Stroke
+    {
+        public Border()
+        {
+
+        }
+
+        [Description("A highlight mimicking the effect of a light source reflecting off the edges of the control.")]
+        public Highlight Highlights
+        {
+            // The getter returns Highlight.None; with no DefaultValue declared, the value is
+            // always serialized.
+            get
+            {
+                return Highlight.None;
+            }
+            set
+            {
+                
+            }
+        }
+    }
+}

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Resources;
 
-using Elvelio.jControlsCF35.Design;
 
 namespace Elvelio.jControlsCF35
 {

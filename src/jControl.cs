@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Resources;
 
-using Elvelio.jControlsCF35.Design;
 
 namespace Elvelio.jControlsCF35
 {

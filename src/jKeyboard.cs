@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Elvelio.jControlsCF35.Design;
 
 namespace Elvelio.jControlsCF35
 {
@@ -16,7 +15,7 @@ namespace Elvelio.jControlsCF35
 	[Designer ("Elvelio.jControlsCF35.Design.jKeyboardDesigner, Elvelio.jControlsCF35.Design, Version=1.2.3.0, Culture=neutral, PublicKeyToken=03f97b7a58124739")]
 	[DesignTimeVisible (true), Browsable (true)]
 	[Microsoft.CompactFramework.Design.DesktopCompatible (true)]
-	[Microsoft.CompactFramework.Design.ToolboxBitmap("Icons.jKeyboard.bmp")]
+	[ToolboxBitmap("Icons.jKeyboard.bmp")]
 	public class jKeyboard : jControl
 	{
 		/// <summary>

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using Elvelio.jControlsCF35.Design;
 
 namespace Elvelio.jControlsCF35
 {
@@ -16,7 +15,7 @@ namespace Elvelio.jControlsCF35
 	[DefaultProperty ("IsOn"), DefaultEvent ("IsOnChanged")]
 	[DesignTimeVisible (true), Browsable (true)]
 	[Microsoft.CompactFramework.Design.DesktopCompatible (true)]
-    [Microsoft.CompactFramework.Design.ToolboxBitmap("Icons.jSwitch.bmp")]
+    [ToolboxBitmap("Icons.jSwitch.bmp")]
     public class jSwitch : jControl
     {
 		private const string DEFAULT_TEXT = "{0:On;0;Off}";

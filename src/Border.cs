@@ -11,6 +11,8 @@ namespace Elvelio.jControlsCF35
     /// </summary>
     public class Border : Stroke
     {
+        private Highlight _highlights = Highlight.None;
+
         public Border()
         {
 
@@ -19,14 +21,15 @@ namespace Elvelio.jControlsCF35
         [Description("A highlight mimicking the effect of a light source reflecting off the edges of the control.")]
         public Highlight Highlights
         {
-            // The getter returns Highlight.None; with no DefaultValue declared, the value is
+            // It starts as Highlight.None; with no DefaultValue declared, the value is
             // always serialized.
             get
             {
-                return Highlight.None;
+                return _highlights;
             }
             set
             {
+                _highlights = value;
                 
             }
         }

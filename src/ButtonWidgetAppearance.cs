@@ -10,6 +10,8 @@ namespace Elvelio.jControlsCF35
     [DesktopCompatible(true)]
     public class ButtonWidgetAppearance : WidgetAppearance
     {
+        private Size _textOffset;
+
         public ButtonWidgetAppearance()
         {
 
@@ -22,15 +24,20 @@ namespace Elvelio.jControlsCF35
         [Category("Appearance")]
         public Size TextOffset
         {
-            // new Size() is 0 by 0, meaning no offset.
+            // It starts 0 by 0, meaning no offset.
             get
             {
-                return new Size();
+                return _textOffset;
             }
             set
             {
-                //Do nothing.
+                _textOffset = value;
             }
+        }
+
+        internal ButtonWidgetAppearance(Color fill, Color border)
+            : base(fill, border)
+        {
         }
     }
 }

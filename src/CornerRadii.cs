@@ -10,6 +10,11 @@ namespace Elvelio.jControlsCF35
     [DesktopCompatible(true)]
     public class CornerRadii
     {
+        private float _topLeft;
+        private float _topRight;
+        private float _bottomLeft;
+        private float _bottomRight;
+
         /// <summary>
         /// The type converter named by string in the class attributes needs a public parameterless
         /// constructor.
@@ -28,10 +33,11 @@ namespace Elvelio.jControlsCF35
         {
             get
             {
-                return default(float);
+                return _topLeft;
             }
             set
             {
+                _topLeft = value;
                 
             }
         }
@@ -45,10 +51,11 @@ namespace Elvelio.jControlsCF35
         {
             get
             {
-                return default(float);
+                return _topRight;
             }
             set
             {
+                _topRight = value;
                 
             }
         }
@@ -62,10 +69,11 @@ namespace Elvelio.jControlsCF35
         {
             get
             {
-                return default(float);
+                return _bottomLeft;
             }
             set
             {
+                _bottomLeft = value;
                 
             }
         }
@@ -79,10 +87,11 @@ namespace Elvelio.jControlsCF35
         {
             get
             {
-                return default(float);
+                return _bottomRight;
             }
             set
             {
+                _bottomRight = value;
                 
             }
         }

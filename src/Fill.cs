@@ -16,34 +16,42 @@ namespace Elvelio.jControlsCF35
 	[Microsoft.CompactFramework.Design.DesktopCompatible (true)]
     public class Fill
 	{
+		private Color _color1;
+		private Point _color1Point;
+		private Color _color2;
+		private Point _color2Point;
+		private byte _noise;
+		private BrushType _type = BrushType.Solid;
+		private bool _scaleGradient;
+
 		[Description ("The color for a solid-color fill, or the start color of a gradient fill.")]
 		[RefreshProperties (RefreshProperties.All)]
 		public Color Color1
 		{
-			get {return default (Color);}
-			set {}
+			get {return _color1;}
+			set {_color1 = value;}
 		}
 		
 		[Description ("The location in the control's coordinates to start the gradient.  If ScaleGradient is true, the values are interpreted as a percentage of the width and height of the control.")]
 		public Point Color1Point
 		{
-			get {return default (Point);}
-			set {}
+			get {return _color1Point;}
+			set {_color1Point = value;}
 		}
 
 		[Description ("The end color of a gradient fill.")]
 		[RefreshProperties (RefreshProperties.All)]
 		public Color Color2
 		{
-			get {return default (Color);}
-			set {}
+			get {return _color2;}
+			set {_color2 = value;}
 		}
 
 		[Description ("The location in the control's coordinates to end the gradient.  If ScaleGradient is true, the values are interpreted as a percentage of the width and height of the control.")]
 		public Point Color2Point
 		{
-			get {return default (Point);}
-			set {}
+			get {return _color2Point;}
+			set {_color2Point = value;}
 		}
 
 		/// <summary>
@@ -52,8 +60,8 @@ namespace Elvelio.jControlsCF35
 		[Description ("The level of noise to add to a gradient for reducing banding or creating a textured effect.")]
 		public byte Noise
 		{
-			get {return 0;}
-			set {}
+			get {return _noise;}
+			set {_noise = value;}
 		}
 
 		/// <summary>
@@ -64,15 +72,15 @@ namespace Elvelio.jControlsCF35
 		[RefreshProperties (RefreshProperties.All)]
 		public BrushType Type
 		{
-			get {return BrushType.Solid;}
-			set {}
+			get {return _type;}
+			set {_type = value;}
 		}
 
 		[Description ("If true, this will cause the gradient to scale with the width and height of the control.")]
 		public bool ScaleGradient
 		{
-			get {return false;}
-			set {}
+			get {return _scaleGradient;}
+			set {_scaleGradient = value;}
 		}
 	}
 }

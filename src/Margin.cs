@@ -10,6 +10,11 @@ namespace Elvelio.jControlsCF35
     [DesktopCompatible(true)]
     public class Margin
     {
+        private int _left;
+        private int _right;
+        private int _bottom;
+        private int _top;
+
         /// <summary>
         /// MarginConverter, named by string, expects a parameterless constructor.
         /// </summary>
@@ -30,10 +35,11 @@ namespace Elvelio.jControlsCF35
             // Values are in whole units, given as an int; each edit refreshes the whole grid.
             get
             {
-                return 0;
+                return _left;
             }
             set
             {
+                _left = value;
                 
             }
         }
@@ -48,10 +54,11 @@ namespace Elvelio.jControlsCF35
             // Same refresh rule as Left.
             get
             {
-                return 0;
+                return _right;
             }
             set
             {
+                _right = value;
                 
             }
         }
@@ -66,10 +73,11 @@ namespace Elvelio.jControlsCF35
             // Same refresh rule as Left.
             get
             {
-                return 0;
+                return _bottom;
             }
             set
             {
+                _bottom = value;
                 
             }
         }
@@ -84,10 +92,11 @@ namespace Elvelio.jControlsCF35
             // Same refresh rule as Left.
             get
             {
-                return 0;
+                return _top;
             }
             set
             {
+                _top = value;
                 
             }
         }

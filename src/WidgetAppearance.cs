@@ -4,6 +4,7 @@ namespace Elvelio.jControlsCF35
 
     using System;
     using System.ComponentModel;
+    using System.Drawing;
     using Microsoft.CompactFramework.Design;
 
     #endregion
@@ -18,6 +19,9 @@ namespace Elvelio.jControlsCF35
     [TypeConverter("Elvelio.jControlsCF35.Design.WidgetAppearanceConverter, Elvelio.jControlsCF35.Design")]
     public class WidgetAppearance
     {
+        private WidgetFill _fill = new WidgetFill();
+        private Border _border = new Border();
+
         /// <summary>
         /// A parameterless constructor is needed for the designer and the converter.
         /// </summary>
@@ -35,10 +39,11 @@ namespace Elvelio.jControlsCF35
             // Persisted member by member through Content serialization.
             get
             {
-                return null;
+                return _fill;
             }
             set
             {
+                _fill = value;
                 
             }
         }
@@ -56,12 +61,23 @@ namespace Elvelio.jControlsCF35
             // RefreshProperties.All refreshes the grid after Border edits.
             get
             {
-                return null;
+                return _border;
             }
             set
             {
+                _border = value;
                 
             }
+        }
+
+        /// <summary>
+        /// A plain appearance: a solid fill and a 1 pixel border in the given colours.
+        /// </summary>
+        internal WidgetAppearance(Color fill, Color border)
+        {
+            _fill.Color1 = fill;
+            _border.Color1 = border;
+            _border.Thickness = 1;
         }
     }
 }

@@ -12,6 +12,9 @@ namespace Elvelio.jControlsCF35
     /// </summary>
     public class WidgetFill : Fill
     {
+        private Highlight _highlights = Highlight.None;
+        private bool _gloss;
+
         public WidgetFill()
         {
 
@@ -23,13 +26,14 @@ namespace Elvelio.jControlsCF35
         [Description("A highlight mimicking the effect of a light source reflecting off the edges of the control.")]
         public Highlight Highlights
         {
-            // Returns Highlight.None; with no DefaultValue declared, it is always serialized.
+            // Starts as Highlight.None; with no DefaultValue declared, it is always serialized.
             get
             {
-                return Highlight.None;
+                return _highlights;
             }
             set
             {
+                _highlights = value;
                 
             }
         }
@@ -42,10 +46,11 @@ namespace Elvelio.jControlsCF35
         {
             get
             {
-                return default(bool);
+                return _gloss;
             }
             set
             {
+                _gloss = value;
                 
             }
         }

@@ -3,6 +3,7 @@ namespace Elvelio.jControlsCF35
     #region Using Directives
 
     using System.ComponentModel;
+    using System;
     using System.Drawing;
     using Microsoft.CompactFramework.Design;
 
@@ -22,6 +23,15 @@ namespace Elvelio.jControlsCF35
     [ToolboxBitmap("Icons.jCheckBox.bmp")]
     public class jCheckBox : jControl
     {
+        private readonly Checkmark _checkmark = new Checkmark();
+        private WidgetAppearance _checkedAppearance = new WidgetAppearance(Color.DodgerBlue, Color.White);
+        private WidgetAppearance _uncheckedAppearance = new WidgetAppearance(Color.DimGray, Color.White);
+        private bool _checked;
+        private CornerRadii _cornerRadii = new CornerRadii();
+        private RelativePosition _position = RelativePosition.Left;
+        private WidgetShape _shape = WidgetShape.Round;
+        private float _checkBoxSize = DEFAULT_CHECKBOXSIZE;
+
 
         // ========================================================================
         // Constants
@@ -45,6 +55,7 @@ namespace Elvelio.jControlsCF35
         /// </summary>
         public jCheckBox()
         {
+            Size = new Size(DEFAULT_WIDTH, DEFAULT_HEIGHT);
 
         }
 
@@ -61,7 +72,7 @@ namespace Elvelio.jControlsCF35
             // no setter is needed for the designer to persist it.
             get
             {
-                return null;
+                return _checkmark;
             }
         }
 
@@ -77,10 +88,12 @@ namespace Elvelio.jControlsCF35
             // returned object rather than assigning a new one.
             get
             {
-                return null;
+                return _checkedAppearance;
             }
             set
             {
+                _checkedAppearance = value;
+                Invalidate();
             }
         }
 
@@ -96,10 +109,12 @@ namespace Elvelio.jControlsCF35
             // instance.
             get
             {
-                return null;
+                return _uncheckedAppearance;
             }
             set
             {
+                _uncheckedAppearance = value;
+                Invalidate();
             }
         }
 
@@ -115,11 +130,16 @@ namespace Elvelio.jControlsCF35
             // they differ.
             get
             {
-                return default(bool);
+                return _checked;
             }
             // When the set value equals DefaultValue(false), the designer shows it as unmodified.
             set
             {
+                if (_checked == value)
+                    return;
+                _checked = value;
+                Invalidate();
+                CheckedChanged?.Invoke(this, EventArgs.Empty);
                 
             }
         }
@@ -154,10 +174,12 @@ namespace Elvelio.jControlsCF35
             // CornerRadiiConverter's type.
             get
             {
-                return null;
+                return _cornerRadii;
             }
             set
             {
+                _cornerRadii = value;
+                Invalidate();
                 
             }
         }
@@ -174,10 +196,12 @@ namespace Elvelio.jControlsCF35
             // mark the property as changed.
             get
             {
-                return RelativePosition.Left;
+                return _position;
             }
             set
             {
+                _position = value;
+                Invalidate();
                 
             }
         }
@@ -192,10 +216,12 @@ namespace Elvelio.jControlsCF35
             // No DefaultValue is declared, so the designer always serializes Shape.
             get
             {
-                return WidgetShape.Round;
+                return _shape;
             }
             set
             {
+                _shape = value;
+                Invalidate();
                 
             }
         }
@@ -212,13 +238,44 @@ namespace Elvelio.jControlsCF35
             // the constant moves all three together.
             get
             {
-                return DEFAULT_CHECKBOXSIZE;
+                return _checkBoxSize;
             }
             set
             {
+                _checkBoxSize = value;
+                Invalidate();
                 
             }
         }
 
+
+        [Description("Occurs when the check box is checked or unchecked.")]
+        public event EventHandler CheckedChanged;
+
+        /// <summary>
+        /// A tap toggles Checked.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            Checked = !Checked;
+            base.OnClick(e);
+        }
+
+        internal override void PaintControl(Graphics graphics)
+        {
+            Rectangle box, text;
+            Canvas.SideBySide(ClientRectangle, CheckBoxSize, Position, out box, out text);
+            Canvas.PaintWidget(graphics, box, Shape, CornerRadii, Checked ? CheckedAppearance : UncheckedAppearance);
+            if (Checked)
+                Canvas.DrawCheck(graphics, box, ForeColor);
+            PaintText(graphics, text, Size.Empty, Text);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _checkmark.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

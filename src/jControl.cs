@@ -17,8 +17,21 @@ namespace Elvelio.jControlsCF35
 	public class jControl : Control, IControl
 
 	{
+		private readonly Canvas _canvas = new Canvas ();
+		private Size _textOffset;
+		private Alignment _textAlignment = new Alignment ();
+		private Margin _textMargin = new Margin ();
+		private bool _useMnemonic = true;
+		private TextWrap _textWrap = TextWrap.None;
+		private bool _disableDoubleClick = true;
+
 		public jControl ()
 		{
+			SetStyle (ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer |
+				ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
+			base.BackColor = Color.Transparent;
+			base.ForeColor = Color.White;
+			base.Size = new Size (DEFAULT_WIDTH, DEFAULT_HEIGHT);
 		}
 
 		/// <summary>
@@ -68,29 +81,29 @@ namespace Elvelio.jControlsCF35
 		[TypeConverter ("Elvelio.jControlsCF35.Design.FullColorConverter, Elvelio.jControlsCF35.Design, Version=1.2.3.0, Culture=neutral, PublicKeyToken=03f97b7a58124739")]
 		public override Color ForeColor
 		{
-			get {return default (Color);}
-			set {}
+			get {return base.ForeColor;}
+			set {base.ForeColor = value;}
 		}
 
 		[Category ("Appearance"), Description ("The translation along the X and Y axes to offset the control's text.")]
 		public Size TextOffset
 		{
-			get {return default (Size);}
-			set {}
+			get {return _textOffset;}
+			set {_textOffset = value; Invalidate ();}
 		}
 
 		[Category ("Appearance"), DesignerSerializationVisibility (DesignerSerializationVisibility.Content), Description ("The horizontal and vertical alignment for the control's text.")]
 		public Alignment TextAlignment
 		{
-			get {return null;}
-			set {}
+			get {return _textAlignment;}
+			set {_textAlignment = value; Invalidate ();}
 		}
 
 		[Category ("Appearance"), DesignerSerializationVisibility (DesignerSerializationVisibility.Content), Description ("The spacing between the edge of the control and the rectangular area where text is drawn.")]
 		public Margin TextMargin
 		{
-			get {return null;}
-			set {}
+			get {return _textMargin;}
+			set {_textMargin = value; Invalidate ();}
 		}
 
 		[Category("Behavior"), 
@@ -99,15 +112,15 @@ namespace Elvelio.jControlsCF35
 		"Text property to be an access key prefix character.")]
 		public bool UseMnemonic
 		{
-			get {return true;}
-			set {; }
+			get {return _useMnemonic;}
+			set {_useMnemonic = value; Invalidate ();}
 		}
 
 		[Category("Appearance"), DefaultValue (typeof (TextWrap), "None"), Description ("The method used to handle text that extends beyond the width of the control.")]
 		public TextWrap TextWrap
 		{
-			get { return TextWrap.None;}
-			set {}
+			get { return _textWrap;}
+			set {_textWrap = value; Invalidate ();}
 		}
 	
 		[Category("Appearance")]
@@ -115,21 +128,87 @@ namespace Elvelio.jControlsCF35
 		[DefaultValue (typeof (Color), "Transparent")]
 		public virtual Color BackColor
 		{
-			get {return Color.Transparent;}
-			set {}
+			get {return base.BackColor;}
+			set {base.BackColor = value;}
 		}
 
 		[Category("Behavior"), DefaultValue ("True")]
 		public bool DisableDoubleClick
 		{
-			get {return true;}
-			set {}
+			get {return _disableDoubleClick;}
+			set {_disableDoubleClick = value;}
 		}
 
 		[Browsable (false)]
 		protected Canvas Canvas
 		{
-			get {return null;}
+			get {return _canvas;}
+		}
+
+		/// <summary>
+		/// Paints the control through its Canvas, then raises Paint.
+		/// </summary>
+		protected override void OnPaint (PaintEventArgs e)
+		{
+			Canvas.Prepare (e.Graphics);
+			PaintControl (e.Graphics);
+			base.OnPaint (e);
+		}
+
+		/// <summary>
+		/// What each control paints; a plain jControl paints nothing.
+		/// </summary>
+		internal virtual void PaintControl (Graphics graphics)
+		{
+		}
+
+		/// <summary>
+		/// Draws the text in the area with this control's font, colour, alignment, margin, offset (plus
+		/// the extra offset), wrapping and mnemonic setting.
+		/// </summary>
+		internal void PaintText (Graphics graphics, Rectangle area, Size offset, string text)
+		{
+			Canvas.DrawText (graphics, text, area, Font, ForeColor, TextAlignment, TextMargin, TextOffset + offset, TextWrap, UseMnemonic);
+		}
+
+		protected override void OnTextChanged (EventArgs e)
+		{
+			Invalidate ();
+			base.OnTextChanged (e);
+		}
+
+		/// <summary>
+		/// While DisableDoubleClick is set, a quick second tap is a second Click.
+		/// </summary>
+		protected override void OnDoubleClick (EventArgs e)
+		{
+			if (DisableDoubleClick)
+				OnClick (e);
+			else
+				base.OnDoubleClick (e);
+		}
+
+		/// <summary>
+		/// Raises the key events that jKeyboard sends to the focused control: KeyDown and then
+		/// KeyPress, when the key has a character, on press; KeyUp on release.
+		/// </summary>
+		internal void RaiseKey (Keys key, char? character, bool pressed)
+		{
+			if (!pressed)
+			{
+				OnKeyUp (new KeyEventArgs (key));
+				return;
+			}
+			OnKeyDown (new KeyEventArgs (key));
+			if (character.HasValue)
+				OnKeyPress (new KeyPressEventArgs (character.Value));
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (disposing)
+				_canvas.Dispose ();
+			base.Dispose (disposing);
 		}
 	}
 }

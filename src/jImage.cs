@@ -24,6 +24,9 @@ namespace Elvelio.jControlsCF35
     [ToolboxBitmap("Icons.jImage.bmp")]
     public class jImage : jControl
     {
+        private Stream _image;
+        private Bitmap _bitmap;
+
         /// <summary>
         /// An empty default means a new image control serializes no Text.
         /// </summary>
@@ -34,6 +37,8 @@ namespace Elvelio.jControlsCF35
         /// </summary>
         public jImage()
         {
+            Text = DEFAULT_TEXT;
+            TabStop = false;
 
         }
 
@@ -66,10 +71,13 @@ namespace Elvelio.jControlsCF35
             // The value is supplied through jImageEditor and jImageConverter in the designer.
             get
             {
-                return null;
+                return _image;
             }
             set
             {
+                _image = value;
+                _bitmap = Canvas.ReadBitmap(value);
+                Invalidate();
 
             }
         }
@@ -89,6 +97,15 @@ namespace Elvelio.jControlsCF35
             {
                 base.TabStop = value;
             }
+        }
+
+        /// <summary>
+        /// Draws the image stretched to the client area; a null image draws nothing.
+        /// </summary>
+        internal override void PaintControl(Graphics graphics)
+        {
+            Canvas.DrawImage(graphics, _bitmap, ClientRectangle);
+            PaintText(graphics, ClientRectangle, Size.Empty, Text);
         }
     }
 }

@@ -22,6 +22,10 @@ namespace Elvelio.jControlsCF35
     [ToolboxBitmap("Icons.jLabel.bmp")]
     public class jLabel : jControl
     {
+        private CornerRadii _cornerRadii = new CornerRadii();
+        private WidgetFill _fill = new WidgetFill();
+        private Border _border = new Border();
+
 
         /// <summary>
         /// The width and height must stay consistent with DEFAULT_SIZE_STRING.
@@ -38,6 +42,8 @@ namespace Elvelio.jControlsCF35
         /// </summary>
         public jLabel()
         {
+            Size = new Size(DEFAULT_WIDTH, DEFAULT_HEIGHT);
+            TabStop = false;
 
         }
 
@@ -69,10 +75,12 @@ namespace Elvelio.jControlsCF35
             // The four radii are persisted through Content serialization.
             get
             {
-                return null;
+                return _cornerRadii;
             }
             set
             {
+                _cornerRadii = value;
+                Invalidate();
 
             }
         }
@@ -88,10 +96,12 @@ namespace Elvelio.jControlsCF35
         {
             get
             {
-                return null;
+                return _fill;
             }
             set
             {
+                _fill = value;
+                Invalidate();
 
             }
         }
@@ -107,10 +117,12 @@ namespace Elvelio.jControlsCF35
         {
             get
             {
-                return null;
+                return _border;
             }
             set
             {
+                _border = value;
+                Invalidate();
 
             }
         }
@@ -129,6 +141,12 @@ namespace Elvelio.jControlsCF35
             {
                 base.TabStop = value;
             }
+        }
+
+        internal override void PaintControl(Graphics graphics)
+        {
+            Canvas.PaintWidget(graphics, ClientRectangle, WidgetShape.Rectangle, CornerRadii, Fill, Border);
+            PaintText(graphics, ClientRectangle, Size.Empty, Text);
         }
     }
 }

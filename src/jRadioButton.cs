@@ -3,7 +3,9 @@ namespace Elvelio.jControlsCF35
     #region Using Directives
 
     using System.ComponentModel;
+    using System;
     using System.Drawing;
+    using System.Windows.Forms;
     using Microsoft.CompactFramework.Design;
     #endregion
 
@@ -21,6 +23,13 @@ namespace Elvelio.jControlsCF35
     [ToolboxBitmap("Icons.jRadioButton.bmp")]
     public class jRadioButton : jControl
     {
+        private RelativePosition _position = RelativePosition.Left;
+        private WidgetAppearance _checkedAppearance = new WidgetAppearance(Color.DodgerBlue, Color.White);
+        private WidgetAppearance _uncheckedAppearance = new WidgetAppearance(Color.DimGray, Color.White);
+        private bool _checked;
+        private float _buttonSize = DEFAULT_BUTTONSIZE;
+        private string _group;
+
         // ========================================================================
         // Constants
         // ========================================================================
@@ -40,6 +49,7 @@ namespace Elvelio.jControlsCF35
         /// </summary>
         public jRadioButton()
         {
+            Size = new Size(DEFAULT_WIDTH, DEFAULT_HEIGHT);
 
         }
 
@@ -55,10 +65,12 @@ namespace Elvelio.jControlsCF35
             // Must agree with DefaultValue "Left" to avoid being serialized.
             get
             {
-                return RelativePosition.Left;
+                return _position;
             }
             set
             {
+                _position = value;
+                Invalidate();
                 
             }
         }
@@ -74,10 +86,12 @@ namespace Elvelio.jControlsCF35
             // Sub-properties are written through this getter under Content serialization.
             get
             {
-                return null;
+                return _checkedAppearance;
             }
             set
             {
+                _checkedAppearance = value;
+                Invalidate();
                 
             }
         }
@@ -93,10 +107,12 @@ namespace Elvelio.jControlsCF35
             // Same serialization rule as CheckedAppearance.
             get
             {
-                return null;
+                return _uncheckedAppearance;
             }
             set
             {
+                _uncheckedAppearance = value;
+                Invalidate();
                 
             }
         }
@@ -112,10 +128,24 @@ namespace Elvelio.jControlsCF35
             // Compared against DefaultValue(false) to decide serialization.
             get
             {
-                return default(bool);
+                return _checked;
             }
             set
             {
+                if (_checked == value)
+                    return;
+                _checked = value;
+                if (value && Parent != null)
+                {
+                    foreach (Control sibling in Parent.Controls)
+                    {
+                        var radio = sibling as jRadioButton;
+                        if (radio != null && radio != this && radio.Group == Group)
+                            radio.Checked = false;
+                    }
+                }
+                Invalidate();
+                CheckedChanged?.Invoke(this, EventArgs.Empty);
                 
             }
         }
@@ -148,10 +178,12 @@ namespace Elvelio.jControlsCF35
             // The getter and DefaultValue both use DEFAULT_BUTTONSIZE, which is 15.
             get
             {
-                return DEFAULT_BUTTONSIZE;
+                return _buttonSize;
             }
             set
             {
+                _buttonSize = value;
+                Invalidate();
                 
             }
         }
@@ -168,13 +200,34 @@ namespace Elvelio.jControlsCF35
             // be.
             get
             {
-                return null;
+                return _group;
             }
             set
             {
+                _group = value;
                 
             }
         }
 
+
+        [Description("Occurs when the radio button is checked or unchecked.")]
+        public event EventHandler CheckedChanged;
+
+        /// <summary>
+        /// A tap checks the radio button, which unchecks the others of its parent and group.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            Checked = true;
+            base.OnClick(e);
+        }
+
+        internal override void PaintControl(Graphics graphics)
+        {
+            Rectangle button, text;
+            Canvas.SideBySide(ClientRectangle, ButtonSize, Position, out button, out text);
+            Canvas.PaintWidget(graphics, button, WidgetShape.Round, new CornerRadii(), Checked ? CheckedAppearance : UncheckedAppearance);
+            PaintText(graphics, text, Size.Empty, Text);
+        }
     }
 }

@@ -2,6 +2,7 @@ namespace Elvelio.jControlsCF35
 {
 	using System.ComponentModel;
 	using System.Drawing;
+	using System.Drawing.Drawing2D;
     using Microsoft.CompactFramework.Design;
 
 	/// <summary>
@@ -14,6 +15,8 @@ namespace Elvelio.jControlsCF35
     [ToolboxBitmap("Icons.jRoundedRectangle.bmp")]
 	public class jRoundedRectangle : jRectangle
 	{
+		private CornerRadii _cornerRadii = new CornerRadii();
+
         /// <summary>
         /// The designer needs a public parameterless constructor.
         /// </summary>
@@ -30,13 +33,20 @@ namespace Elvelio.jControlsCF35
 			// The radii are persisted member by member under Content serialization.
 			get
 			{
-                return null;
+                return _cornerRadii;
 			}
 			set
 			{
+				_cornerRadii = value;
+				Invalidate();
 				
 			}
 		}
 
+
+		internal override GraphicsPath Outline(RectangleF bounds)
+		{
+			return Canvas.Outline(WidgetShape.Rectangle, bounds, CornerRadii);
+		}
 	}
 }

@@ -3,6 +3,7 @@ namespace Elvelio.jControlsCF35
     #region Using Directives
 
     using System.ComponentModel;
+    using System;
     using System.Drawing;
     using System.Windows.Forms;
     using Microsoft.CompactFramework.Design;
@@ -20,6 +21,15 @@ namespace Elvelio.jControlsCF35
     [ToolboxBitmap("Icons.jSlider.bmp")]
     public class jSlider : jControl
     {
+        private SliderAppearance _thumb = new SliderAppearance(Color.SteelBlue, Color.White);
+        private SliderAppearance _track = new SliderAppearance(Color.DimGray, Color.Gray);
+        private float _value = DEFAULT_VALUE;
+        private float _minimum = 0.0f;
+        private float _maximum = 100.0f;
+        private SliderOrientation _orientation = SliderOrientation.Horizontal;
+        private WidgetShape _shape = WidgetShape.Round;
+        private CornerRadii _cornerRadii = new CornerRadii();
+
         // ========================================================================
         // Constants
         // ========================================================================
@@ -44,6 +54,8 @@ namespace Elvelio.jControlsCF35
         // ========================================================================
         public jSlider()
         {
+            Size = new Size(DEFAULT_WIDTH, DEFAULT_HEIGHT);
+            Text = DEFAULT_TEXT;
 
         }
 
@@ -59,10 +71,12 @@ namespace Elvelio.jControlsCF35
             // Thumb and Track use the nested SliderAppearance, which adds Width.
             get
             {
-                return null;
+                return _thumb;
             }
             set
             {
+                _thumb = value;
+                Invalidate();
                 
             }
         }
@@ -76,10 +90,12 @@ namespace Elvelio.jControlsCF35
         {
             get
             {
-                return null;
+                return _track;
             }
             set
             {
+                _track = value;
+                Invalidate();
                 
             }
         }
@@ -93,13 +109,18 @@ namespace Elvelio.jControlsCF35
         [DefaultValue(DEFAULT_VALUE)]
         public float Value
         {
-            // The getter yields 0, matching DEFAULT_VALUE, so the default is not serialized.
+            // It starts at 0, matching DEFAULT_VALUE, so the default is not serialized.
             get
             {
-                return default(float);
+                return _value;
             }
             set
             {
+                if (_value == value)
+                    return;
+                _value = value;
+                Invalidate();
+                ValueChanged?.Invoke(this, EventArgs.Empty);
                 
             }
         }
@@ -115,10 +136,12 @@ namespace Elvelio.jControlsCF35
             // Matches DefaultValue(0.0f).
             get
             {
-                return default(float);
+                return _minimum;
             }
             set
             {
+                _minimum = value;
+                Invalidate();
                 
             }
         }
@@ -131,14 +154,16 @@ namespace Elvelio.jControlsCF35
         [DefaultValue(100.0f)]
         public float Maximum
         {
-            // default(float) is 0, which differs from DefaultValue(100.0f), so the designer marks
-            // Maximum as changed.
+            // It starts at 100, matching DefaultValue(100.0f), so the designer writes Maximum only
+            // once it is changed.
             get
             {
-                 return default(float);
+                 return _maximum;
             }
             set
             {
+                _maximum = value;
+                Invalidate();
                 
             }
         }
@@ -188,10 +213,12 @@ namespace Elvelio.jControlsCF35
             // No DefaultValue is declared, so Horizontal is still serialized.
             get
             {
-                return SliderOrientation.Horizontal;
+                return _orientation;
             }
             set
             {
+                _orientation = value;
+                Invalidate();
                 
             }
         }
@@ -207,10 +234,12 @@ namespace Elvelio.jControlsCF35
             // Always serialized, because no DefaultValue is declared.
             get
             {
-                return WidgetShape.Round;
+                return _shape;
             }
             set
             {
+                _shape = value;
+                Invalidate();
                 
             }
         }
@@ -226,10 +255,12 @@ namespace Elvelio.jControlsCF35
             // Persisted member by member through CornerRadiiConverter's type.
             get
             {
-                return null;
+                return _cornerRadii;
             }
             set
             {
+                _cornerRadii = value;
+                Invalidate();
                 
             }
         }
@@ -243,6 +274,8 @@ namespace Elvelio.jControlsCF35
         [DesktopCompatible(true)]
         public class SliderAppearance : WidgetAppearance
         {
+            private float _width = 0.0f;
+
             /// <summary>
             /// Nested so that Thumb and Track can carry a width alongside the shared appearance
             /// members.
@@ -261,13 +294,88 @@ namespace Elvelio.jControlsCF35
                 // Matches DefaultValue(0.0f).
                 get
                 {
-                    return 0.0f;
+                    return _width;
                 }
                 set
                 {
+                    _width = value;
                     
                 }
             }
+
+            internal SliderAppearance(Color fill, Color border)
+                : base(fill, border)
+            {
+            }
+        }
+
+        [Description("Occurs when the value changes.")]
+        public event EventHandler ValueChanged;
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (e.Button == MouseButtons.Left)
+                Slide(e.Location);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (e.Button == MouseButtons.Left)
+                Slide(e.Location);
+        }
+
+        private bool Horizontal
+        {
+            get { return Orientation == SliderOrientation.Horizontal; }
+        }
+
+        /// <summary>
+        /// The thumb's length along the track: Thumb.Width, or the control's thickness when that is 0.
+        /// </summary>
+        private int ThumbLength
+        {
+            get { return (int)(Thumb.Width > 0 ? Thumb.Width : Horizontal ? Height : Width); }
+        }
+
+        /// <summary>
+        /// Sets Value from a touch at the point: the thumb's centre goes there, left to right when
+        /// horizontal, bottom to top when vertical, held between Minimum and Maximum.
+        /// </summary>
+        private void Slide(Point point)
+        {
+            int travel = (Horizontal ? Width : Height) - ThumbLength;
+            float position = Horizontal ? point.X : Height - point.Y;
+            float share = travel > 0 ? Math.Max(0, Math.Min(1, (position - ThumbLength / 2f) / travel)) : 0;
+            Value = Minimum + share * (Maximum - Minimum);
+        }
+
+        /// <summary>
+        /// Paints the track, Track.Width thick (a third of the control when 0), then the thumb at the
+        /// value's place with Text formatted with Value on it.
+        /// </summary>
+        internal override void PaintControl(Graphics graphics)
+        {
+            int across = Horizontal ? Height : Width;
+            int along = Horizontal ? Width : Height;
+            int thickness = (int)(Track.Width > 0 ? Track.Width : across / 3);
+            float share = Maximum > Minimum ? Math.Max(0, Math.Min(1, (Value - Minimum) / (Maximum - Minimum))) : 0;
+            int offset = (int)Math.Round(share * (along - ThumbLength));
+            Rectangle track, thumb;
+            if (Horizontal)
+            {
+                track = new Rectangle(0, (across - thickness) / 2, along, thickness);
+                thumb = new Rectangle(offset, 0, ThumbLength, across);
+            }
+            else
+            {
+                track = new Rectangle((across - thickness) / 2, 0, thickness, along);
+                thumb = new Rectangle(0, along - ThumbLength - offset, across, ThumbLength);
+            }
+            Canvas.PaintWidget(graphics, track, Shape, CornerRadii, Track);
+            Canvas.PaintWidget(graphics, thumb, Shape, CornerRadii, Thumb);
+            PaintText(graphics, thumb, Size.Empty, string.Format(Text, Value));
         }
     }
 }

@@ -18,6 +18,12 @@ namespace Elvelio.jControlsCF35
     [ToolboxBitmap("Icons.jSwitch.bmp")]
     public class jSwitch : jControl
     {
+		private TrackAppearance _track = new TrackAppearance ();
+		private ThumbAppearance _thumb = new ThumbAppearance ();
+		private bool _isOn;
+		private WidgetShape _shape = WidgetShape.Round;
+		private CornerRadii _cornerRadii = new CornerRadii ();
+
 		private const string DEFAULT_TEXT = "{0:On;0;Off}";
 		/// <summary>
 		/// These must agree with DEFAULT_SIZE_STRING, which repeats them as "75, 25" because the
@@ -36,26 +42,30 @@ namespace Elvelio.jControlsCF35
 		[Microsoft.CompactFramework.Design.DesktopCompatible (true)]
 		public class ThumbAppearance
 		{
+			private bool _showText = true;
+			private WidgetAppearance _onAppearance = new WidgetAppearance (Color.SeaGreen, Color.White);
+			private WidgetAppearance _offAppearance = new WidgetAppearance (Color.Gray, Color.White);
+
 			[DefaultValue (true)]
 			[Description ("Whether or not to display the Text property on the thumb.")]
 			public bool ShowText
 			{
-				get {return true;}
-				set {}
+				get {return _showText;}
+				set {_showText = value;}
 			}
 			
 			[Category ("Appearance"), DesignerSerializationVisibility (DesignerSerializationVisibility.Content), Description ("The appearance when the control is in the on state.")]
 			public WidgetAppearance OnAppearance
 			{
-				get {return null;}
-				set {}
+				get {return _onAppearance;}
+				set {_onAppearance = value;}
 			}
 
 			[Category ("Appearance"), DesignerSerializationVisibility (DesignerSerializationVisibility.Content), Description ("The appearance when the control is in the off state.")]
 			public WidgetAppearance OffAppearance
 			{
-				get {return null;}
-				set {}
+				get {return _offAppearance;}
+				set {_offAppearance = value;}
 			}
 		}
 
@@ -64,6 +74,10 @@ namespace Elvelio.jControlsCF35
 		[Microsoft.CompactFramework.Design.DesktopCompatible (true)]
 		public class TrackAppearance
 		{
+			private bool _showText = false;
+			private WidgetAppearance _onAppearance = new WidgetAppearance (Color.DarkGreen, Color.Gray);
+			private WidgetAppearance _offAppearance = new WidgetAppearance (Color.FromArgb (48, 48, 48), Color.Gray);
+
 			/// <summary>
 			/// Each DefaultValue should equal what a new control's getter returns, or Reset and
 			/// serialization disagree. The thumb shows text by default but the track does not.
@@ -71,22 +85,22 @@ namespace Elvelio.jControlsCF35
 			[Description ("Whether or not to display the Text property in the track area."), DefaultValue (false)]
 			public bool ShowText
 			{
-				get {return false;}
-				set {}
+				get {return _showText;}
+				set {_showText = value;}
 			}
 
 			[Category ("Appearance"), DesignerSerializationVisibility (DesignerSerializationVisibility.Content), Description ("The appearance when the control is in the on state.")]
 			public WidgetAppearance OnAppearance
 			{
-				get {return null;}
-				set {}
+				get {return _onAppearance;}
+				set {_onAppearance = value;}
 			}
 
 			[Category ("Appearance"), DesignerSerializationVisibility (DesignerSerializationVisibility.Content), Description ("The appearance when the control is in the off state.")]
 			public WidgetAppearance OffAppearance
 			{
-				get {return null;}
-				set {}
+				get {return _offAppearance;}
+				set {_offAppearance = value;}
 			}
 		}
 			
@@ -97,36 +111,41 @@ namespace Elvelio.jControlsCF35
 		[Category ("Appearance"), DesignerSerializationVisibility (DesignerSerializationVisibility.Content), Description ("The track along which the thumb or bar moves."), DefaultValue (false)]
 		public TrackAppearance Track
 		{
-			get {return null;}
-			set {}
+			get {return _track;}
+			set {_track = value; Invalidate ();}
 		}
 		
 		[Category ("Appearance"), DefaultValue (false), Description ("The knob or handle part of the control."), DesignerSerializationVisibility (DesignerSerializationVisibility.Content)]
 		public ThumbAppearance Thumb
 		{
-			get {return null;}
-			set {}
+			get {return _thumb;}
+			set {_thumb = value; Invalidate ();}
 		}
 		
 		[Category ("Behavior"), Description ("True if on, false if off."), DefaultValue (false)]
 		public bool IsOn
 		{
-			get {return false;}
-			set {}
+			get {return _isOn;}
+			set {
+if (_isOn == value)
+    return;
+_isOn = value;
+Invalidate ();
+IsOnChanged?.Invoke (this, EventArgs.Empty);}
 		}
 
 		[Category ("Appearance"), Description ("The general shape of the control.")]
 		public WidgetShape Shape
 		{
-			get {return WidgetShape.Round;}
-			set {}
+			get {return _shape;}
+			set {_shape = value; Invalidate ();}
 		}
 			
  		[Category ("Appearance"), DesignerSerializationVisibility (DesignerSerializationVisibility.Content), Description ("The radii for rounding each of the 4 corners of the control.")]
 		public CornerRadii CornerRadii
 		{
-			get {return null;}
-			set {}
+			get {return _cornerRadii;}
+			set {_cornerRadii = value; Invalidate ();}
 		}
 
 		/// <summary>
@@ -149,6 +168,45 @@ namespace Elvelio.jControlsCF35
 		{
 			get {return base.Text;}
 			set {base.Text = value;}
+		}
+
+		[Description ("Occurs when the switch turns on or off.")]
+		public event EventHandler IsOnChanged;
+
+		public jSwitch ()
+		{
+			Size = new Size (DEFAULT_WIDTH, DEFAULT_HEIGHT);
+			Text = DEFAULT_TEXT;
+		}
+
+		/// <summary>
+		/// A tap toggles IsOn.
+		/// </summary>
+		protected override void OnClick (EventArgs e)
+		{
+			IsOn = !IsOn;
+			base.OnClick (e);
+		}
+
+		/// <summary>
+		/// Paints the track, the thumb at the left when off and at the right when on, and Text
+		/// formatted with IsOn as 1 or 0 on the thumb and in the free part of the track.
+		/// </summary>
+		internal override void PaintControl (Graphics graphics)
+		{
+			Rectangle track = ClientRectangle, thumb = track, free = track;
+			thumb.Width = free.Width = track.Width / 2;
+			if (IsOn)
+				thumb.X = track.Right - thumb.Width;
+			else
+				free.X = track.Right - free.Width;
+			string text = string.Format (Text, IsOn ? 1 : 0);
+			Canvas.PaintWidget (graphics, track, Shape, CornerRadii, IsOn ? Track.OnAppearance : Track.OffAppearance);
+			if (Track.ShowText)
+				PaintText (graphics, free, Size.Empty, text);
+			Canvas.PaintWidget (graphics, thumb, Shape, CornerRadii, IsOn ? Thumb.OnAppearance : Thumb.OffAppearance);
+			if (Thumb.ShowText)
+				PaintText (graphics, thumb, Size.Empty, text);
 		}
     }
 }

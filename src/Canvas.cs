@@ -225,16 +225,16 @@ namespace Elvelio.jControlsCF35
         /// </summary>
         private static void DrawHighlights(Graphics graphics, Highlight edges, RectangleF r)
         {
-            using (var pen = new Pen(Color.FromArgb(128, Color.White), 1))
+            using (var brush = new SolidBrush(Color.FromArgb(128, Color.White)))
             {
                 if ((edges & Highlight.Top) != 0)
-                    graphics.DrawLine(pen, r.Left, r.Top + 0.5f, r.Right, r.Top + 0.5f);
+                    graphics.FillRectangle(brush, r.Left, r.Top, r.Width, 1);
                 if ((edges & Highlight.Bottom) != 0)
-                    graphics.DrawLine(pen, r.Left, r.Bottom - 0.5f, r.Right, r.Bottom - 0.5f);
+                    graphics.FillRectangle(brush, r.Left, r.Bottom - 1, r.Width, 1);
                 if ((edges & Highlight.Left) != 0)
-                    graphics.DrawLine(pen, r.Left + 0.5f, r.Top, r.Left + 0.5f, r.Bottom);
+                    graphics.FillRectangle(brush, r.Left, r.Top, 1, r.Height);
                 if ((edges & Highlight.Right) != 0)
-                    graphics.DrawLine(pen, r.Right - 0.5f, r.Top, r.Right - 0.5f, r.Bottom);
+                    graphics.FillRectangle(brush, r.Right - 1, r.Top, 1, r.Height);
             }
         }
 

@@ -38,9 +38,42 @@ namespace Demo
             var image = new jImage { Location = new Point(255, 200), Image = Picture(Color.Teal) };
             var userControl = new jUserControl { Location = new Point(340, 200), Size = new Size(150, 75) };
             var keyboard = new jKeyboard { Location = new Point(10, 295) };
+            var ask = new jButton { Text = "Ask", Location = new Point(510, 200) };
+
+            label.Fill.Type = BrushType.LinearGradient;
+            label.Fill.Color1 = Color.SteelBlue;
+            label.Fill.Color2 = Color.Navy;
+            label.Fill.Color2Point = new Point(0, 100);
+            label.Fill.ScaleGradient = true;
+            label.Fill.Gloss = true;
+            label.Fill.Highlights = Highlight.Top;
+            label.Border.Color1 = Color.White;
+            label.Border.Thickness = 2;
+            label.CornerRadii.TopLeft = label.CornerRadii.TopRight = label.CornerRadii.BottomLeft = label.CornerRadii.BottomRight = 10;
+
+            ellipse.Fill.Color1 = Color.Orange;
+            rectangle.Fill.Color1 = Color.DarkRed;
+            rectangle.Stroke.Color1 = Color.Yellow;
+            rectangle.Stroke.Thickness = 3;
+            roundedRectangle.Fill.Color1 = Color.Purple;
+            roundedRectangle.CornerRadii.TopLeft = roundedRectangle.CornerRadii.BottomRight = 20;
+            line.Stroke.Color1 = Color.Cyan;
+            line.Stroke.Thickness = 4;
+
+            button.Latch = true;
+            button.Click += delegate { imageLamp.IsOn = !imageLamp.IsOn; };
+            slider.Text = "{0:0}";
+            progress.Text = "{0:0}%";
+            slider.ValueChanged += delegate { progress.Value = slider.Value; };
+            toggle.IsOnChanged += delegate { lamp.IsOn = toggle.IsOn; };
+            ask.Click += delegate { messageBox.Show(jMessageBox.Buttons.YesNo); };
+            messageBox.Button0.Click += delegate { label.Text = messageBox.YesText; };
+            messageBox.Button1.Click += delegate { label.Text = messageBox.NoText; };
+            form.Shown += delegate { textBox.Focus(); };
+
             form.Controls.AddRange(new Control[] { button, imageButton, progress, lamp, imageLamp, ellipse, rectangle,
                 roundedRectangle, line, textBox, container, messageBox, label, checkBox, radio1, radio2, toggle, slider,
-                image, userControl, keyboard });
+                image, userControl, keyboard, ask });
             Application.Run(form);
         }
 

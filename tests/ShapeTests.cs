@@ -118,16 +118,16 @@ namespace Elvelio.jControlsCF35.Tests
         }
 
         /// <summary>
-        /// A 4 x 2 PNG, left half one colour and right half the other, in a stream.
+        /// A 20 x 10 PNG, left half one colour and right half the other, in a stream.
         /// </summary>
         public static Stream TwoColours(Color left, Color right)
         {
             var stream = new MemoryStream();
-            using (var bitmap = new Bitmap(4, 2))
+            using (var bitmap = new Bitmap(20, 10))
             {
-                for (int x = 0; x < 4; x++)
-                    for (int y = 0; y < 2; y++)
-                        bitmap.SetPixel(x, y, x < 2 ? left : right);
+                for (int x = 0; x < 20; x++)
+                    for (int y = 0; y < 10; y++)
+                        bitmap.SetPixel(x, y, x < 10 ? left : right);
                 bitmap.Save(stream, ImageFormat.Png);
             }
             return stream;

@@ -28,7 +28,7 @@ namespace Demo
             var textBox = new jTextBox { Location = new Point(95, 100) };
             var container = new jContainer { Location = new Point(255, 100), Size = new Size(150, 75) };
             container.Controls.Add(new jLabel { Text = "Inside", Location = new Point(0, 12) });
-            var messageBox = new jMessageBox { Text = "Keep the changes?", Location = new Point(440, 300) };
+            var messageBox = new jMessageBox { Text = "Keep the changes?", Location = new Point(478, 300), Size = new Size(315, 150) };
             var label = new jLabel { Text = "jControls", Location = new Point(415, 100) };
             var checkBox = new jCheckBox { Text = "Check", Location = new Point(575, 100) };
             var radio1 = new jRadioButton { Text = "One", Location = new Point(575, 130) };

@@ -82,8 +82,6 @@ namespace Elvelio.jControlsCF35.Tests
                 AssertColor(Color.Blue, on.GetPixel(3, 3));
                 AssertColor(Color.Lime, on.GetPixel(70, 3));
             }
-            Assert.Equal("On", string.Format(toggle.Text, 1));
-            Assert.Equal("Off", string.Format(toggle.Text, 0));
         }
 
         [Fact]

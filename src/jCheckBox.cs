@@ -32,7 +32,6 @@ namespace Elvelio.jControlsCF35
         private WidgetShape _shape = WidgetShape.Round;
         private float _checkBoxSize = DEFAULT_CHECKBOXSIZE;
 
-
         // ========================================================================
         // Constants
         // ========================================================================
@@ -247,7 +246,6 @@ namespace Elvelio.jControlsCF35
                 
             }
         }
-
 
         [Description("Occurs when the check box is checked or unchecked.")]
         public event EventHandler CheckedChanged;

@@ -26,7 +26,6 @@ namespace Elvelio.jControlsCF35
         private WidgetFill _fill = new WidgetFill();
         private Border _border = new Border();
 
-
         /// <summary>
         /// The width and height must stay consistent with DEFAULT_SIZE_STRING.
         /// </summary>

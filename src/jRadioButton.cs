@@ -209,7 +209,6 @@ namespace Elvelio.jControlsCF35
             }
         }
 
-
         [Description("Occurs when the radio button is checked or unchecked.")]
         public event EventHandler CheckedChanged;
 

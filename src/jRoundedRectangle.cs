@@ -43,7 +43,6 @@ namespace Elvelio.jControlsCF35
 			}
 		}
 
-
 		internal override GraphicsPath Outline(RectangleF bounds)
 		{
 			return Canvas.Outline(WidgetShape.Rectangle, bounds, CornerRadii);

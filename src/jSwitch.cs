@@ -126,12 +126,14 @@ namespace Elvelio.jControlsCF35
 		public bool IsOn
 		{
 			get {return _isOn;}
-			set {
-if (_isOn == value)
-    return;
-_isOn = value;
-Invalidate ();
-IsOnChanged?.Invoke (this, EventArgs.Empty);}
+			set
+			{
+				if (_isOn == value)
+					return;
+				_isOn = value;
+				Invalidate ();
+				IsOnChanged?.Invoke (this, EventArgs.Empty);
+			}
 		}
 
 		[Category ("Appearance"), Description ("The general shape of the control.")]

@@ -132,7 +132,7 @@ namespace Elvelio.jControlsCF35
 			set {base.BackColor = value;}
 		}
 
-		[Category("Behavior"), DefaultValue ("True")]
+		[Category("Behavior"), DefaultValue (true)]
 		public bool DisableDoubleClick
 		{
 			get {return _disableDoubleClick;}

@@ -108,14 +108,14 @@ namespace Elvelio.jControlsCF35
 		/// Content serialization writes the sub-properties of Track into generated code instead of
 		/// assigning a whole new object.
 		/// </summary>
-		[Category ("Appearance"), DesignerSerializationVisibility (DesignerSerializationVisibility.Content), Description ("The track along which the thumb or bar moves."), DefaultValue (false)]
+		[Category ("Appearance"), DesignerSerializationVisibility (DesignerSerializationVisibility.Content), Description ("The track along which the thumb or bar moves.")]
 		public TrackAppearance Track
 		{
 			get {return _track;}
 			set {_track = value; Invalidate ();}
 		}
 		
-		[Category ("Appearance"), DefaultValue (false), Description ("The knob or handle part of the control."), DesignerSerializationVisibility (DesignerSerializationVisibility.Content)]
+		[Category ("Appearance"), Description ("The knob or handle part of the control."), DesignerSerializationVisibility (DesignerSerializationVisibility.Content)]
 		public ThumbAppearance Thumb
 		{
 			get {return _thumb;}

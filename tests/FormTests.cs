@@ -136,6 +136,7 @@ namespace Elvelio.jControlsCF35.Tests
                 Assert.Equal("Save?", box.MessageLabel.Text);
                 Assert.Equal(new[] { "Yes", "No", "Cancel" }, new[] { box.Button0.Text, box.Button1.Text, box.Button2.Text });
                 Assert.True(box.Button0.Visible && box.Button1.Visible && box.Button2.Visible);
+                Assert.IsType<jButton>(box.Button2);
                 int answers = 0;
                 box.Button1.Click += delegate { answers++; };
                 Tap(box.Button1);

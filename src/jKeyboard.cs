@@ -455,7 +455,7 @@ namespace Elvelio.jControlsCF35
 			}
 			_rows = new[]
 			{
-				Row ("QWERTYUIOP", _backButton),
+				Row (TOP_ROW, _backButton),
 				Row ("\tASDFGHJKL", _enterButton),
 				Row ("\nZXCVBNM", _commaButton, _periodButton, _upButton),
 				new[] {_numButton, _koreanButton, _spaceButton, _leftButton, _downButton, _rightButton},

@@ -60,9 +60,9 @@ namespace Elvelio.jControlsCF35
         }
 
         // ========================================================================
-        // Helper members
+        // Properties
         // ========================================================================
-        #region Helper members
+        #region Properties
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         [Category("Appearance")]
